@@ -161,6 +161,17 @@ namespace Elvania.Tests
 			Assert.Contains( "Viendo 11 a 12 de 12 registros", site.Body);
 		}
 
+		[Theory]
+		[InlineData("gxajaxNewRow_Grid,10,3,0003", "gxHiddens", "gxhash_PROYID_0003")]
+		[InlineData("gxajaxEvt,Graf04,T,1,0,TODOS,", "gxProps", "Viendo 1 a 10 de 12 registros")]
+		[InlineData("gxfullajaxEvt", "gxValues", "Lista de Proyectos")]
+		[InlineData("dyncall,Validv_F_proyfchsol", "gxValues", "AV47F_ProyFchSol")]
+		public void EachAjaxEntryPointAnswersJson( string call, string part, string expected )
+		{
+			var site = new Site( "ADMIN").Get( "elvania.aspx?" + call);
+			Assert.Contains( expected, JObject.Parse( site.Body)[part].ToString());
+		}
+
 		[Fact]
 		public void BadPageNumberOrDateShowsTheMessageAndIsReset( )
 		{
