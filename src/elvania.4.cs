@@ -73,11 +73,6 @@ namespace GeneXus.Programs
          STRUP0Q0( ) ;
       }
 
-      public override void DispatchEvents( )
-      {
-         EVT0Q2( ) ;
-      }
-
       /// <summary>
       /// Runs the event a POST names in _EventName. Event names come with or without the GeneXus
       /// quotes ('BUSCAR' or BUSCAR); a row event was read back by STRUP0Q0 from GRID_ROW.

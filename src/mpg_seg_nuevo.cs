@@ -11,14 +11,6 @@ namespace GeneXus.Programs {
    /// </summary>
    public class mpg_seg_nuevo : GXMasterPage
    {
-      public mpg_seg_nuevo( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("TemaAdminLTE");
-      }
-
       public mpg_seg_nuevo( IGxContext context )
       {
          this.context = context;

@@ -12,14 +12,6 @@ namespace GeneXus.Programs {
    /// </summary>
    public class wbc_act_responsable_proyecto : GXWebComponent
    {
-      public wbc_act_responsable_proyecto( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("TemaAdminLTE");
-      }
-
       public wbc_act_responsable_proyecto( IGxContext context )
       {
          this.context = context;

@@ -98,8 +98,7 @@ namespace GeneXus.Http
 		public abstract void RenderHtmlOpenForm();
 		public abstract void RenderHtmlContent();
 		public abstract void RenderHtmlCloseForm();
-		// A data area without posted events or refresh has nothing to run here.
-		public virtual void DispatchEvents() { }
+		// A data area without a refresh or a drawing step of its own has nothing to run here.
 		public virtual void Refresh() { }
 		public virtual void Draw() { }
 		// The page's form (caption, header HTML, scripts) for its master page; a page with a form returns it.
@@ -187,7 +186,6 @@ namespace GeneXus.Utils
 		static string Click(string evt) => string.IsNullOrEmpty(evt) ? "" : " " + gx_event_onclick(evt, "", "");
 
 		public static void gx_hidden_field(IGxContext ctx, string name, string value) => ctx.AddHiddenField(name, value);
-		public static void gx_hidden_fields_flush(IGxContext ctx) => ctx.RenderHiddenFields();
 		public static void gx_div_start(IGxContext ctx, string id, int visible, string cssClass)
 			=> ctx.WriteHtmlTextNl("<div id=\"" + A(id) + "\"" + Cls(cssClass) + Hide(visible) + ">");
 		public static void gx_div_end(IGxContext ctx) => ctx.WriteHtmlTextNl("</div>");
@@ -201,21 +199,6 @@ namespace GeneXus.Utils
 		}
 		public static void gx_button_ctrl(IGxContext ctx, string id, string caption, string eventName, string cssClass)
 			=> ctx.WriteHtmlTextNl("<button type=\"button\" id=\"" + A(id) + "\"" + Cls(cssClass) + Click(eventName) + ">" + H(caption) + "</button>");
-		public static void gx_combobox_ctrl1(IGxContext ctx, GXCombobox cmb, string id, string value, int visible, int enabled, string cssClass)
-		{
-			var sb = new StringBuilder();
-			bool posts = visible != 0 && enabled != 0;
-			if (!posts) sb.Append("<input type=\"hidden\" name=\"").Append(A(id)).Append("\" value=\"").Append(A(value)).Append("\"/>");
-			if (visible != 0)
-			{
-				sb.Append("<select id=\"").Append(A(id)).Append('"').Append(posts ? " name=\"" + A(id) + "\"" : " disabled").Append(Cls(cssClass)).Append('>');
-				for (int i = 1; i <= cmb.ItemCount; i++)
-					sb.Append("<option value=\"").Append(A(cmb.getItemValue(i))).Append('"')
-						.Append(StringUtil.StrCmp(cmb.getItemValue(i), value) == 0 ? " selected" : "").Append('>').Append(H(cmb.getItemText(i))).Append("</option>");
-				sb.Append("</select>");
-			}
-			ctx.WriteHtmlTextNl(sb.ToString());
-		}
 		public static void gx_html_headers(IGxContext ctx, int wrapped, string icon, string extraHtml, NameValueCollection meta, NameValueCollection metaequiv, bool responsive)
 		{
 			var sb = new StringBuilder("<head>\n<meta charset=\"utf-8\"/>\n");
@@ -242,16 +225,9 @@ namespace GeneXus.WebControls
 	{
 		readonly List<KeyValuePair<string, string>> items = new List<KeyValuePair<string, string>>();
 		public string Name = "", CurrentValue = "";
-		public int ItemCount => items.Count;
 		public void addItem(string value, string description, int order) => items.Add(new KeyValuePair<string, string>(value ?? "", description ?? ""));
 		public void removeAllItems() => items.Clear();
-		public string getItemValue(int i) => items[i - 1].Key;
-		public string getItemText(int i) => items[i - 1].Value;
 		public string getDescription(string value) => items.FirstOrDefault(kv => StringUtil.StrCmp(kv.Key, value) == 0).Value ?? value ?? "";
-		public string ToJavascriptSource() => new JObject
-		{
-			["name"] = Name, ["value"] = CurrentValue, ["items"] = new JArray(items.Select(kv => new JArray(kv.Key, kv.Value)))
-		}.ToString(Formatting.None);
 	}
 
 	public class GXWebColumn
@@ -327,7 +303,6 @@ namespace GeneXus.WebControls
 		{
 			["props"] = JObject.FromObject(props), ["pageSize"] = PageSize, ["rows"] = new JArray(rows.Select(r => r.ToJObject()))
 		};
-		public string ToJavascriptSource() => ToJObject().ToString(Formatting.None);
 
 		// The grid as a table: a header of column titles, one row per GXWebRow; each cell shows its value and posts it
 		// in a hidden input; a clickable cell posts its event with the grid ("GridId" property, else id) and row.
