@@ -40,14 +40,14 @@ namespace Elvania.Tests
 		}
 
 		[Theory]
-		[InlineData(12, 5, 2, "Viendo 11 a 12 de 12 registros | Página 2 de 2", "Pagina 2 de 2")]
-		[InlineData(12, -3, 1, "Viendo 1 a 10 de 12 registros | Página 1 de 2", "Pagina 1 de 2")]
-		[InlineData(0, 4, 1, "Viendo 0 a 0 de 0 registros | Página 1 de 1", "Pagina 1 de 1")]
-		public void PaginadoKeepsThePageWithinTheTotal( int count, int page, int expectedPage, string text, string text2 )
+		[InlineData(12, 5, 2, 2, "Viendo 11 a 12 de 12 registros | Página 2 de 2", "Pagina 2 de 2")]
+		[InlineData(12, -3, 1, 2, "Viendo 1 a 10 de 12 registros | Página 1 de 2", "Pagina 1 de 2")]
+		[InlineData(0, 4, 1, 1, "Viendo 0 a 0 de 0 registros | Página 1 de 1", "Pagina 1 de 1")]
+		public void PaginadoKeepsThePageWithinTheTotal( int count, int page, int expectedPage, int expectedTotal, string text, string text2 )
 		{
 			new prc_paginado( new GxContext()).execute( count, ref page, out int total, out string t1, out string t2);
 			Assert.Equal( expectedPage, page);
-			Assert.Equal( (count + 9) / 10 == 0 ? 1 : (count + 9) / 10, total);
+			Assert.Equal( expectedTotal, total);
 			Assert.Equal( text, t1);
 			Assert.Equal( text2, t2);
 		}
