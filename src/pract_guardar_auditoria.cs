@@ -61,8 +61,7 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// A failed audit is logged; it is not rethrown, as an exception on a pool thread would end
-      /// the process.
+      /// Logs the failure before rethrowing.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -73,6 +72,7 @@ namespace GeneXus.Programs {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("Design", e);
+            throw;
          }
       }
 

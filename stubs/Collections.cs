@@ -12,7 +12,6 @@ namespace GeneXus.Utils
 	public interface IGxCollection : IEnumerable
 	{
 		int Count { get; }
-		void Clear();
 		Type ElementType { get; }
 		JToken ToJToken();
 		void FromJToken(JToken t);
@@ -32,7 +31,6 @@ namespace GeneXus.Utils
 		}
 		public object Item(int i) => list[i - 1];
 		public short GetNumeric(int i) => Convert.ToInt16(list[i - 1]);
-		public int IndexOf(T item) => list.IndexOf(item) + 1;
 		public void Clear() => list.Clear();
 		public virtual JToken ToJToken() => new JArray(list.Select(x => x == null ? JValue.CreateNull() : JToken.FromObject(x)));
 		public virtual void FromJToken(JToken t)
@@ -52,7 +50,6 @@ namespace GeneXus.Utils
 	public class GXBaseCollection<T> : GxSimpleCollection<T> where T : GxUserType
 	{
 		readonly IGxContext context;
-		public GXBaseCollection() { }
 		public GXBaseCollection(IGxContext context, string typeName, string nameSpace) { this.context = context; }
 		public new T Item(int i) => list[i - 1];
 		public override JToken ToJToken() => new JArray(list.Select(x => x.ToJObject()));

@@ -76,7 +76,7 @@ namespace GeneXus.Utils
 
 	public static class TypeConstants
 	{
-		public const int INT = 0, STRING = 1, DATE = 2, DECIMAL = 3, BOOL = 4, DATETIME = 5, SHORT = 6, LONG = 7;
+		public const int INT = 0, STRING = 1, DATE = 2, DECIMAL = 3, SHORT = 6;
 	}
 
 	// Messages of a request (1-based), shown by the page or sent in the Ajax answer.
@@ -85,10 +85,8 @@ namespace GeneXus.Utils
 		readonly List<Tuple<string, int, string>> items = new List<Tuple<string, int, string>>();
 		public int Count => items.Count;
 		public void addItem(string text, int type, string att) => items.Add(Tuple.Create(text ?? "", type, att ?? ""));
-		public void addItem(string text) => addItem(text, 0, "");
 		public string getItemText(int i) => items[i - 1].Item1;
 		public int getItemType(int i) => items[i - 1].Item2;
 		public string getItemAtt(int i) => items[i - 1].Item3;
-		public void removeAllItems() => items.Clear();
 	}
 }
