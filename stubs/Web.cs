@@ -108,10 +108,7 @@ namespace GeneXus.Http
 	public abstract class GXMasterPage : GXHttpHandler
 	{
 		protected GXDataArea dataArea;
-		protected bool dataAreaWrapped;
-		protected GXMasterPage() { }
-		protected GXMasterPage(IGxContext context) { this.context = context; }
-		public void setDataArea(GXDataArea area, bool wrapped) { dataArea = area; dataAreaWrapped = wrapped; }
+		public void setDataArea(GXDataArea area, bool wrapped) { dataArea = area; }
 		// A master page without styles of its own writes none.
 		public virtual void master_styles() { }
 	}
@@ -119,11 +116,9 @@ namespace GeneXus.Http
 	public abstract class GXWebComponent : GXHttpHandler
 	{
 		protected string sPrefix = "";
-		protected bool justCreated;
-		protected GXWebComponent() { }
-		protected GXWebComponent(IGxContext context) { this.context = context; }
 		public string Name { get; set; } = "";
-		public void setjustcreated() => justCreated = true;
+		// A component is drawn in the request that prepares it, so there is no earlier state to tell apart.
+		public void setjustcreated() { }
 		public virtual void ComponentInit() { createObjects(); initialize(); }
 		// A component overrides the steps it uses; one without parameters, start logic or drawing has none.
 		public virtual void componentprepare(Object[] obj) { }
