@@ -238,10 +238,8 @@ namespace GeneXus.WebControls
 	{
 		internal sealed class Cell { public string Name, Value, Text, Event; public bool Visible, Html; }
 		internal readonly List<Cell> Cells = new List<Cell>();
-		internal readonly Dictionary<string, object> Props = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 		internal string Suffix = "";
 		public static GXWebRow GetNew(IGxContext context, GXWebGrid grid) => new GXWebRow();
-		public void AddObjectProperty(string name, object value) => Props[name] = value;
 		// kind "edit": { controlName, value, formattedValue, eventName, visible, enabled, format (1 = raw HTML) };
 		// kind "combo": { GXCombobox, controlName, value, eventName, visible, enabled }.
 		public void AddColumnProperties(string kind, int colIdx, bool isAjax, Object[] props)
@@ -291,7 +289,6 @@ namespace GeneXus.WebControls
 			row.Suffix = row.RowSuffix(rows.Count);
 		}
 		public void ClearRows() => rows.Clear();
-		public void Clear() { rows.Clear(); columns.Clear(); }
 		string Prop(string n) => props.TryGetValue(n, out var v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : null;
 
 		internal JObject ToJObject() => new JObject
