@@ -40,6 +40,7 @@ db_load() { PGPASSWORD=elvania psql -X -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U elv
 site() {
    local web=$1 port=$2 tmp=$3 fcgi=$(($2 + 1000))
    mkdir -p "$web/bin" "$tmp"
+   chmod 755 "$tmp"   # nginx's workers (nobody, when started as root) keep large request bodies below it
    cp "$ROOT"/src/bin/Release/net48/*.dll "$web/bin/"
    fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:$fcgi >"$tmp/fastcgi.log" 2>&1 &
    PIDS+=($!)

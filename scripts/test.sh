@@ -10,7 +10,7 @@ TMP=$(mktemp -d)
 trap 'stop_all; rm -rf "$TMP"' EXIT
 cp -r web "$TMP/web"
 sed -i 's/Database=elvania;/Database=elvania_test;/' "$TMP/web/web.config"
-site "$TMP/web" 8081 "$TMP/run"
+site "$TMP/web" 8081 "$TMP"
 ELVANIA_URL=http://127.0.0.1:8081/ dotnet test -c Release --no-build tests/Elvania.Tests.csproj | tee "$TMP/test.log"
 # The plain closing line: N passed, N failed.
 sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\),.*/\2 passed, \1 failed/p' "$TMP/test.log" | tail -1

@@ -22,6 +22,7 @@ namespace Elvania.Tests
 		readonly HttpClient client;
 		public HttpStatusCode Status;
 		public string Location, Body;
+		string html;
 
 		public Site( string user )
 		{
@@ -36,10 +37,10 @@ namespace Elvania.Tests
 			return Answer( client.GetAsync( path).Result);
 		}
 
-		/// <summary>Posts the last page's form back with the event (and the row) named as the page's onclick does.</summary>
+		/// <summary>Posts the last page's form back, as a browser sends it, with the event (and the row) named as the page's onclick does.</summary>
 		public Site Post( string evt, string row = "", params string[] fields )
 		{
-			var form = Regex.Matches( Body, "<input[^>]*\\bname=\"([^\"]*)\"[^>]*\\bvalue=\"([^\"]*)\"").Cast<Match>()
+			var form = Regex.Matches( html, "<input[^>]*\\bname=\"([^\"]*)\"[^>]*\\bvalue=\"([^\"]*)\"").Cast<Match>()
 				.GroupBy( m => m.Groups[1].Value).ToDictionary( g => g.Key, g => WebUtility.HtmlDecode( g.First().Groups[2].Value));
 			form["_EventName"] = evt;
 			form["_EventGridId"] = row == "" ? "" : "41";
@@ -58,7 +59,8 @@ namespace Elvania.Tests
 		{
 			Status = rsp.StatusCode;
 			Location = rsp.Headers.Location?.ToString();
-			Body = WebUtility.HtmlDecode( rsp.Content.ReadAsStringAsync().Result);
+			html = rsp.Content.ReadAsStringAsync().Result;
+			Body = WebUtility.HtmlDecode( html);
 			return this;
 		}
 
