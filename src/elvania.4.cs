@@ -619,7 +619,8 @@ namespace GeneXus.Programs
       protected void gxnrGrid_newrow( )
       {
          SubsflControlProps_412( ) ;
-         while ( nGXsfl_41_idx <= nRC_GXsfl_41 )
+         /* sendrow_412 moves no further than the page's last row. */
+         while ( ( nGXsfl_41_idx <= nRC_GXsfl_41 ) && ( ( subGrid_Rows * 1 == 0 ) || ( nGXsfl_41_idx <= subGrid_fnc_Recordsperpage( ) * 1 ) ) )
          {
             sendrow_412( ) ;
          }

@@ -164,7 +164,7 @@ namespace Elvania.Tests
 		}
 
 		[Theory]
-		[InlineData("gxajaxNewRow_Grid,10,3,0003", "gxHiddens", "gxhash_PROYID_0003")]
+		[InlineData("gxajaxNewRow_Grid,12,9,0009", "gxHiddens", "gxhash_PROYID_0010")]
 		[InlineData("gxajaxEvt,Graf04,T,1,0,TODOS,", "gxProps", "Viendo 1 a 10 de 12 registros")]
 		[InlineData("gxfullajaxEvt", "gxValues", "Lista de Proyectos")]
 		[InlineData("dyncall,Validv_F_proyfchsol", "gxValues", "AV47F_ProyFchSol")]
