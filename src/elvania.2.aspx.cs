@@ -201,16 +201,20 @@ namespace GeneXus.Programs
             }
             GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
             // If the name filter differs from the value last sent to the page, paging goes back to
-            // the first record. Otherwise the old offset could point past the end of the new
-            // result.
+            // the first record, and the page number the captions show to page 1. Otherwise the old
+            // offset could point past the end of the new result.
             if ( StringUtil.StrCmp(cgiGet( "GXH_vPROYNOM"), AV28ProyNom) != 0 )
             {
                GRID_nFirstRecordOnPage = 0;
+               AV25PageActual = 1;
+               AssignAttri("", false, "AV25PageActual", StringUtil.LTrimStr( (decimal)(AV25PageActual), 8, 0));
             }
             // The same reset applies when the request-date filter has changed.
             if ( context.localUtil.CToD( cgiGet( "GXH_vF_PROYFCHSOL"), 2) != AV47F_ProyFchSol )
             {
                GRID_nFirstRecordOnPage = 0;
+               AV25PageActual = 1;
+               AssignAttri("", false, "AV25PageActual", StringUtil.LTrimStr( (decimal)(AV25PageActual), 8, 0));
             }
          }
          else

@@ -73,6 +73,7 @@ namespace GeneXus.Encryption
 			}
 			catch (FormatException) { return ""; }
 			catch (CryptographicException) { return ""; }
+			catch (ArgumentException) { return ""; }   // Mono's answer to a length that is no whole number of blocks
 		}
 	}
 }

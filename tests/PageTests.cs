@@ -26,8 +26,11 @@ namespace Elvania.Tests
 
 		public Site( string user )
 		{
-			client = new HttpClient( new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
+			var cookies = new CookieContainer();
+			client = new HttpClient( new HttpClientHandler { CookieContainer = cookies, AllowAutoRedirect = false });
 			client.BaseAddress = new Uri( Environment.GetEnvironmentVariable( "ELVANIA_URL") ?? "http://127.0.0.1:8081/");
+			// The browser also carries another application's GX_SESSION_ID, which the page cannot read.
+			cookies.Add( client.BaseAddress, new Cookie( "GX_SESSION_ID", Convert.ToBase64String( new byte[40])));
 			if ( user != null )
 				Get( "login.aspx?" + user);
 		}
@@ -107,6 +110,10 @@ namespace Elvania.Tests
 			Assert.Equal( "P002", string.Join( " ", site.Ids()));
 			Assert.Contains( "Viendo 1 a 1 de 1 registros | Página 1 de 1", site.Body);
 			Assert.Equal( new[] { "P001", "P003" }, site.Post( "BUSCAR", "", "vPROYNOM", "Marta").Ids());
+			// A filter typed and not searched still takes the grid and its captions back to page 1 on the next post.
+			site = new Site( "ADMIN").Get().Post( "PAGE SIGUIENTE").Post( "PROYHORTOT.CLICK", "0001", "vPROYNOM", "P0");
+			Assert.Equal( "P001", site.Ids()[0]);
+			Assert.Contains( "Viendo 1 a 10 de 12 registros | Página 1 de 2", site.Body);
 		}
 
 		[Fact]
