@@ -39,7 +39,7 @@ db_load() { PGPASSWORD=elvania psql -X -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U elv
 # site WEBDIR PORT TMPDIR: built assemblies into WEBDIR/bin, mono fastcgi on PORT+1000, nginx on PORT.
 site() {
    local web=$1 port=$2 tmp=$3 fcgi=$(($2 + 1000))
-   ! curl -s -o /dev/null "http://127.0.0.1:$port/" || { echo "Port $port already answers: stop that site first." >&2; exit 1; }
+   curl -s -o /dev/null "http://127.0.0.1:$port/" && { echo "Port $port already answers: stop that site first." >&2; exit 1; }
    mkdir -p "$web/bin" "$tmp"
    chmod 755 "$tmp"   # nginx's workers (nobody, when started as root) keep large request bodies below it
    cp "$ROOT"/src/bin/Release/net48/*.dll "$web/bin/"

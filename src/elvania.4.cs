@@ -619,7 +619,7 @@ namespace GeneXus.Programs
       protected void gxnrGrid_newrow( )
       {
          SubsflControlProps_412( ) ;
-         /* sendrow_412 moves no further than the page's last row. */
+         /* sendrow_412 sends no row past the page's last, so the loop stops there too. */
          while ( ( nGXsfl_41_idx <= nRC_GXsfl_41 ) && ( ( subGrid_Rows * 1 == 0 ) || ( nGXsfl_41_idx <= subGrid_fnc_Recordsperpage( ) * 1 ) ) )
          {
             sendrow_412( ) ;
